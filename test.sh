@@ -1,7 +1,7 @@
 #!/bin/sh
 # Builds the launcher, then runs it with the stand-in client and without any client.
 cd "$(dirname "$0")" || exit 1
-dotnet build src --nologo -v q >/dev/null || { echo "build failed"; exit 1; }
+build=$(dotnet build src --nologo -v q) || { printf '%s\nbuild failed\n' "$build"; exit 1; }
 launcher="$PWD/src/bin/Debug/net10.0/Program"
 passed=0 failed=0
 check() { if [ "$2" = "$3" ]; then passed=$((passed + 1)); else failed=$((failed + 1)); printf 'FAIL: %s\ngot:\n%s\n' "$1" "$3"; fi; }

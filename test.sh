@@ -15,7 +15,7 @@ chatip:login.gameserver.example
 chatport:8002
 setting:file://data/features.xml=Regular, Japan" "$(cd "$dir" && "$launcher")"
 rm "$dir/client.exe"
-check "no client: exit 0, no output" "0:" "$(cd "$dir" && out=$("$launcher" 2>&1); echo "$?:$out")"
+check "no client: exit 1, error on stderr" "1:error" "$(cd "$dir" && err=$("$launcher" 2>&1 >/dev/null); echo "$?:${err:+error}")"
 rm -r "$dir"
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]

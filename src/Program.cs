@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace Mabinogi
@@ -21,8 +22,8 @@ namespace Mabinogi
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             startInfo.Arguments = " code:1622 ver:176 logip:login.gameserver.example logport:11000 chatip:login.gameserver.example chatport:8002 setting:\"file://data/features.xml=Regular, Japan\"";
 
-            // Any start failure, such as a missing client, is swallowed, so the launcher exits
-            // without output.
+            // Any start failure, such as a missing client, is reported on standard error and
+            // the launcher exits with code 1.
             try
             {
                 // Start the process with the info we specified.
@@ -33,8 +34,10 @@ namespace Mabinogi
                     exeProcess.WaitForExit();
                 }
             }
-            catch
+            catch (Exception e)
             {
+                Console.Error.WriteLine(e.Message);
+                Environment.ExitCode = 1;
             }
         }
     }
